@@ -153,7 +153,8 @@ namespace UnityEngine
 					b.Call (message);
 		}
 
-		internal static List<T> Colliders<T> () where T : Behaviour
+		/// <summary>Every enabled T on an active object.</summary>
+		internal static List<T> Enabled<T> () where T : Behaviour
 		{
 			List<T> list = new List<T> ();
 			foreach (GameObject o in objects)
@@ -169,7 +170,7 @@ namespace UnityEngine
 		/// </summary>
 		static void Triggers ()
 		{
-			List<CircleCollider2D> all = Colliders<CircleCollider2D> ();
+			List<CircleCollider2D> all = Enabled<CircleCollider2D> ();
 			HashSet<(Collider2D, Collider2D)> overlapping = new HashSet<(Collider2D, Collider2D)> ();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++) {

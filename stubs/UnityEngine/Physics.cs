@@ -38,7 +38,7 @@ namespace UnityEngine
 			RaycastHit2D hit = new RaycastHit2D ();
 			float best = float.PositiveInfinity;
 			float length = (float)Math.Sqrt (direction.sqrMagnitude);
-			foreach (CircleCollider2D c in Engine.Colliders<CircleCollider2D> ()) {
+			foreach (CircleCollider2D c in Engine.Enabled<CircleCollider2D> ()) {
 				if ((layerMask & (1 << c.gameObject.layer)) == 0)
 					continue;
 				Vector2 center = c.transform.position;
@@ -90,7 +90,7 @@ namespace UnityEngine
 		{
 			hitInfo = new RaycastHit { distance = float.PositiveInfinity };
 			Vector3 d = ray.direction * (1 / (float)Math.Sqrt (Vector3.Dot (ray.direction, ray.direction)));
-			foreach (SphereCollider s in Engine.Colliders<SphereCollider> ()) {
+			foreach (SphereCollider s in Engine.Enabled<SphereCollider> ()) {
 				if ((layerMask & (1 << s.gameObject.layer)) == 0)
 					continue;
 				float t = Physics2D.Along (ray.origin, d, s.transform.position, s.radius);

@@ -18,7 +18,7 @@ namespace UnityEngine
 
 		/// <summary>The active camera tagged MainCamera.</summary>
 		public static Camera main {
-			get { return Engine.Colliders<Camera> ().Find (c => c.tag == "MainCamera"); }
+			get { return Engine.Enabled<Camera> ().Find (c => c.tag == "MainCamera"); }
 		}
 
 		float unit { get { return 2 * orthographicSize / pixelHeight; } }

@@ -117,6 +117,7 @@ public static class Scenes
 		ReplayLevel r = root.AddComponent<ReplayLevel> ();
 		int row = (n + 4) / 5;
 		string toMenu = "InMenuFromGame" + (row >= 2 && row <= 5 ? row + "r" : "");
+		string toMenuAdv = toMenu.Replace ("Game", "GameAdv");
 
 		r.panel_2button_ingame = Obj ("panel_2button_ingame", ui);
 		Buttons (root, r.panel_2button_ingame, "WatchRecipesInGame", "WatchPrefsInGame");
@@ -127,9 +128,9 @@ public static class Scenes
 		Buttons (root, r.panel_recipes, "ExitWatchRecipesInGame", "ExitWatchRecipesInGameK");
 		r.panel_won = Obj ("panel_won", ui, false);
 		r.kol_win = r.panel_won.AddComponent<Animator> ();
-		Buttons (root, r.panel_won, toMenu.Replace ("Game", "GameAdv"), "Day" + n);
+		Buttons (root, r.panel_won, toMenuAdv, "Day" + n);
 		r.panel_lost = Obj ("panel_lost", ui, false);
-		Buttons (root, r.panel_lost, toMenu.Replace ("Game", "GameAdv"), "Day" + n);
+		Buttons (root, r.panel_lost, toMenuAdv, "Day" + n);
 		r.panel_korzini = Obj ("panel_korzini", ui);
 		r.panel_kolobokdovol = Obj ("panel_kolobokdovol", ui);
 

@@ -123,7 +123,7 @@ public static class Scenes
 		Buttons (root, r.panel_2button_ingame, "WatchRecipesInGame", "WatchPrefsInGame");
 		r.panel_prefs_ingame = Obj ("panel_prefs_ingame", ui, false);
 		Sound (r, root, r.panel_prefs_ingame);
-		Buttons (root, r.panel_prefs_ingame, "WatchRecipesInGameK", "ExitWatchPrefsInGame", toMenu);
+		Buttons (root, r.panel_prefs_ingame, "WatchRecipesInGameK", "ExitWatchPrefsInGame", toMenu, "InMenu");
 		Book (r, root, ui);
 		Buttons (root, r.panel_recipes, "ExitWatchRecipesInGame", "ExitWatchRecipesInGameK");
 		r.panel_won = Obj ("panel_won", ui, false);

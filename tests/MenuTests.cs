@@ -217,9 +217,16 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void BackFromADayOpensTheDayListAtItsRow ()
+	public void BackFromADayOpensTheMainMenuOrTheDayListAtItsRow ()
 	{
 		Fresh ("Day7");
+		Host.Do ("tap WatchPrefsInGame");
+		Host.Do ("tap InMenu");
+		Assert.Equal ("Menu", Application.loadedLevelName);
+		Assert.True (Shows ("panel_menu"));
+		Assert.False (Shows ("panel_levels"));
+
+		Start ("Day7");
 		Host.Do ("tap WatchPrefsInGame");
 		Host.Do ("tap InMenuFromGame2r");
 		Assert.Equal ("Menu", Application.loadedLevelName);

@@ -186,6 +186,7 @@ public class Bear : MonoBehaviour
 			if (ibyf<=18 & dream==0 & dream_set)
 			{
 				paneldream = paneldream1;
+				spritedream = spritedream1;
 				// Slot 0 of dreamfishka holds the currently wished treat, and OnTriggerStay2D
 				// compares against it. Slots 1 to 4 keep the per-level wish list copied in Start.
 				dreamfishka[0] = dreamfishka[1];
@@ -196,6 +197,7 @@ public class Bear : MonoBehaviour
 			if (ibyf<=14 & dream==1 & dream_set)
 			{
 				paneldream = paneldream2;
+				spritedream = spritedream2;
 				dreamfishka[0] = dreamfishka[2];
 				dream_set = false;
 				StartCoroutine(DreamStart());
@@ -1495,6 +1497,7 @@ public class Bear : MonoBehaviour
 		dream_on = false;
 		dream = dream+1;
 		paneldream.SetActive(false);
+		spritedream.SetActive(false);
 		yield return new WaitForSeconds (1.5f);
 		dream_set = true;
 	}

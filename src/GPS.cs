@@ -51,15 +51,14 @@ public class GPS : MonoBehaviour {
 
 			// Until sign-in succeeds nothing is sent, and the check repeats next frame.
 			if (Social.localUser.authenticated) {
-				// The flag is set only inside the callback, so frames before it returns can issue
-				// more reports.
+				// The flag is set before the report, so the frames before its callback send no more.
+				demogps = 1;
 				Social.ReportScore (score, leaderboard,
 				                    (bool success) => {
 					if (success) {
 						((PlayGamesPlatform)Social.Active).ShowLeaderboardUI(leaderboard);
-						// Only a successful report sets the flag; failures leave it at 0 so the
-						// report is retried.
-						demogps = 1;
+						// Only a successful report saves the flag; after a failure the report is
+						// retried at the next start.
 						PlayerPrefs.SetInt("demogpspp", demogps);
 						
 						PlayerPrefs.Save();

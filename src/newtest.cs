@@ -13,7 +13,7 @@ public class newtest : MonoBehaviour {
 		if(Input.touchCount > 0){
 			Touch touch = Input.GetTouch(0);
 			if( touch.phase == TouchPhase.Moved){
-				Vector2 pos = touch.position;
+				Vector2 pos = Camera.main.ScreenToWorldPoint(touch.position);
 				rotationMovement = pos - position;
 				movePosition = pos;
 			}

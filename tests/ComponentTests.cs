@@ -50,14 +50,15 @@ public class ComponentTests
 	[Fact]
 	public void NewtestTurnsTowardTheLastMovedTouchAndEasesToIt ()
 	{
+		Camera camera = new GameObject ("Main Camera") { tag = "MainCamera" }.AddComponent<Camera> ();
 		newtest piece = new GameObject ("piece").AddComponent<newtest> ();
-		Input.touches = new[] { new Touch { position = new Vector2 (0, 10), phase = TouchPhase.Moved } };
+		Input.touches = new[] { new Touch { position = camera.WorldToScreenPoint (new Vector3 (0, 3, 0)), phase = TouchPhase.Moved } };
 		Engine.Frame ();
 		Input.touches = new[] { new Touch { position = new Vector2 (5, 5), phase = TouchPhase.Ended } };
 		Engine.Run (3);
 		Quaternion r = piece.transform.rotation;
 		Assert.Equal (90, 2 * Mathf.Atan2 (r.z, r.w) * Mathf.Rad2Deg, 1);
 		Assert.Equal (0, piece.transform.position.x, 2);
-		Assert.Equal (10, piece.transform.position.y, 2);
+		Assert.Equal (3, piece.transform.position.y, 2);
 	}
 }

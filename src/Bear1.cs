@@ -165,7 +165,7 @@ public class Bear1 : MonoBehaviour {
 
 		// Example: 6 eaten toward a goal of 10 gives 0.6. Inmouth can go negative through Blueing,
 		// and a goal of 0 gives Infinity or NaN instead of throwing.
-		uzheskushal = (float)Inmouth/(float)skolkonadokushat;
+		uzheskushal = (float)Inmouth/skolkonadokushat;
 
 
 

@@ -8,7 +8,7 @@ public class newtest : MonoBehaviour {
 	public float moveSpeed = 5f;
 	
 	void FixedUpdate (){
-		Vector2 position = (Vector2) transform.position;
+		Vector2 position = transform.position;
 		
 		if(Input.touchCount > 0){
 			Touch touch = Input.GetTouch(0);

@@ -1,6 +1,4 @@
-using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// Drags whatever piece on Layer_Mask lies under the pointer while the left button or a touch is

@@ -1,6 +1,4 @@
-using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// 3D-physics counterpart of the drag. It works only while istouch is false and always uses the
